@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class levelchanger : MonoBehaviour {
+	public virtual void Start() {
+	}
+
+	public virtual void Update() {
+	}
+
+	public virtual void Main() {
+	}
+}
