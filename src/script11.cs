@@ -460,12 +460,12 @@ public class script11 : MonoBehaviour {
 				}));
 			}
 			// fine level 3
-			// se ti pizzico finisci al game over
-			if (hit.gameObject.tag == "enemy") {
-				Application.LoadLevel("gameover");
-			}
 			// Marks the tile as used so touching it again spawns nothing.
 			hit.gameObject.tag = "calpestato";
+		}
+		// se ti pizzico finisci al game over
+		if (hit.gameObject.tag == "enemy") {
+			Application.LoadLevel("gameover");
 		}
 		// Runs on every collision, not only terrain; each coin object counts once because it is
 		// destroyed here.
