@@ -88,7 +88,7 @@ public class GameTests {
 	public void TheLaneShiftLastsFarTiles() {
 		script11.ret = true;
 		Play("press s", "touch tile", "touch Strada0(Clone)", "touch Strada0(Clone)", "touch Strada0(Clone)");
-		Assert.Equal(new[] { -1.7f, -3.4f, -5.1f, -5.1f }, Positions("Strada0(Clone)").Select(p => float.Parse(p.Split(',')[0].Trim('('))));
+		Assert.Equal(new[] { "(-1.7, 0.0, 23.4)", "(-3.4, 0.0, 46.8)", "(-5.1, 0.0, 70.2)", "(-5.1, 0.0, 93.6)" }, Positions("Strada0(Clone)"));
 		Assert.False(script11.ret);
 	}
 
