@@ -29,13 +29,8 @@ public class Host {
 	public void Run(string line) {
 		string[] words = line.Trim().Split(' ', 2);
 		string rest = words.Length > 1 ? words[1].Trim() : "";
-		string key = Enum.GetNames<KeyCode>().FirstOrDefault(k => k != "None" && k.Equals(rest, StringComparison.OrdinalIgnoreCase));
-		if (words[0] == "press" && key != null) {
-			Input.pressed = Enum.Parse<KeyCode>(key);
-			Frame(Update);
-			Input.pressed = KeyCode.None;
-		} else if (words[0] == "press") {
-			Console.WriteLine("unknown key: " + rest);
+		if (words[0] == "press") {
+			Press(rest);
 		} else if (words[0] == "touch") {
 			Touch(rest);
 		} else if (words[0] == "frames" && int.TryParse(rest, out int count) && count >= 0) {
@@ -46,6 +41,17 @@ public class Host {
 		} else {
 			Console.WriteLine("unknown command: " + line);
 		}
+	}
+
+	void Press(string name) {
+		string key = Enum.GetNames<KeyCode>().FirstOrDefault(k => k != "None" && k.Equals(name, StringComparison.OrdinalIgnoreCase));
+		if (key == null) {
+			Console.WriteLine("unknown key: " + name);
+			return;
+		}
+		Input.pressed = Enum.Parse<KeyCode>(key);
+		Frame(Update);
+		Input.pressed = KeyCode.None;
 	}
 
 	// One frame; a scene asked for in it is loaded at its end.
