@@ -32,10 +32,10 @@ public class ChangeLevelScript : MonoBehaviour {
 				GameObject.Find("Box002").renderer.enabled = false;
 
 				((Skybox)GameObject.Find("Main Camera").GetComponent(typeof(Skybox))).material = (Material)Resources.Load("Sky Toon", typeof(Material));
-				((AudioSource)GameObject.Find("sound1").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound2").audio).enabled = true;
-				((AudioSource)GameObject.Find("sound3").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound").audio).enabled = false;
+				GameObject.Find("sound1").audio.enabled = false;
+				GameObject.Find("sound2").audio.enabled = true;
+				GameObject.Find("sound3").audio.enabled = false;
+				GameObject.Find("sound").audio.enabled = false;
 			}
 			// Level 1 makes script11 spawn the "Strada Macabra" road with tombstones and
 			// tentacles.
@@ -46,10 +46,10 @@ public class ChangeLevelScript : MonoBehaviour {
 				GameObject.Find("Box002").renderer.enabled = false;
 
 				((Skybox)GameObject.Find("Main Camera").GetComponent(typeof(Skybox))).material = (Material)Resources.Load("Sky Macabro", typeof(Material));
-				((AudioSource)GameObject.Find("sound1").audio).enabled = true;
-				((AudioSource)GameObject.Find("sound2").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound3").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound").audio).enabled = false;
+				GameObject.Find("sound1").audio.enabled = true;
+				GameObject.Find("sound2").audio.enabled = false;
+				GameObject.Find("sound3").audio.enabled = false;
+				GameObject.Find("sound").audio.enabled = false;
 			}
 			// Level 2 makes script11 spawn the "Stradapsichedelica" road with mushrooms.
 			if (this.tag == "lsd") {
@@ -60,10 +60,10 @@ public class ChangeLevelScript : MonoBehaviour {
 				GameObject.Find("Box002").renderer.enabled = true;
 
 				((Skybox)GameObject.Find("Main Camera").GetComponent(typeof(Skybox))).material = (Material)Resources.Load("Sky Psichedelic", typeof(Material));
-				((AudioSource)GameObject.Find("sound1").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound2").audio).enabled = false;
-				((AudioSource)GameObject.Find("sound3").audio).enabled = true;
-				((AudioSource)GameObject.Find("sound").audio).enabled = false;
+				GameObject.Find("sound1").audio.enabled = false;
+				GameObject.Find("sound2").audio.enabled = false;
+				GameObject.Find("sound3").audio.enabled = true;
+				GameObject.Find("sound").audio.enabled = false;
 			}
 		}
 	}
