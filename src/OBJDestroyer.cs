@@ -19,11 +19,11 @@ public class OBJDestroyer : MonoBehaviour {
 	public virtual void Update() {
 		// Copies the target's x and y exactly; only z is offset by distance, so it stays 10 units
 		// behind by default.
-		transform.position = (Vector3)(transform.position = (Vector3)(transform.position = (Vector3)new Vector3(){
+		transform.position = new Vector3(){
 			x = target.position.x,
 			y = target.position.y,
 			z = target.position.z - distance
-		}));
+		};
 	}
 
 	public virtual void Main() {

@@ -10,11 +10,11 @@ public class follow2 : MonoBehaviour {
 
 	public virtual void Update() {
 		// Only z is offset; x and y match the target exactly.
-		transform.position = (Vector3)(transform.position = (Vector3)(transform.position = (Vector3)new Vector3(){
+		transform.position = new Vector3(){
 			x = target.position.x,
 			y = target.position.y,
 			z = target.position.z - 10
-		}));
+		};
 	}
 
 	public virtual void Main() {
