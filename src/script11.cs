@@ -38,7 +38,6 @@ public class script11 : MonoBehaviour {
 		// Tiles are retagged "calpestato" at the end of this branch, so each tile spawns content
 		// only once.
 		if (hit.gameObject.tag == "terrain") {
-			Transform thisplane = hit.gameObject.transform;
 			if (level == 0) {
 				// Random value in [0, 5); the same draw sets building side, coin offset and the
 				// pickup roll.
