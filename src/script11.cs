@@ -41,7 +41,7 @@ public class script11 : MonoBehaviour {
 			if (level == 0) {
 				// Random value in [0, 5); the same draw sets building side, coin offset and the
 				// pickup roll.
-				float rragno = UnityEngine.Random.value * 5;
+				float draw = UnityEngine.Random.value * 5;
 				GameObject road = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Strada0"));
 				road.transform.localPosition = hit.transform.localPosition;
 				road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)new Vector3(){
@@ -70,21 +70,21 @@ public class script11 : MonoBehaviour {
 					y = spireBuilding.transform.localPosition.y,
 					z = spireBuilding.transform.localPosition.z + 46.8f
 				}));
-				// ten is 0 to 4. Values 0 and 1 put the spire on the left and the flat building on
+				// wholeDraw is 0 to 4: 0 and 1 put the spire on the left and the flat building on
 				// the right; 2 to 4 swap them.
-				int ten = (int)UnityEngine.Mathf.Floor(rragno);
-				if (ten >= 2) {
+				int wholeDraw = (int)UnityEngine.Mathf.Floor(draw);
+				if (wholeDraw >= 2) {
 					spireBuilding.transform.localPosition = (Vector3)(spireBuilding.transform.localPosition = (Vector3)(spireBuilding.transform.localPosition = (Vector3)new Vector3(){
-						// With rragno 2.0 the spire lands 15 right; with ten < 2 the left offset
+						// At draw 2.0 the spire lands 15 right; with wholeDraw < 2 the left offset
 						// runs from -4 to about -10.
-						x = spireBuilding.transform.localPosition.x + (3 * rragno + 9),
+						x = spireBuilding.transform.localPosition.x + (3 * draw + 9),
 						y = spireBuilding.transform.localPosition.y,
 						z = spireBuilding.transform.localPosition.z
 					}));
 				}
-				if (ten < 2) {
+				if (wholeDraw < 2) {
 					spireBuilding.transform.localPosition = (Vector3)(spireBuilding.transform.localPosition = (Vector3)(spireBuilding.transform.localPosition = (Vector3)new Vector3(){
-						x = spireBuilding.transform.localPosition.x + (-3 * rragno - 4),
+						x = spireBuilding.transform.localPosition.x + (-3 * draw - 4),
 						y = spireBuilding.transform.localPosition.y,
 						z = spireBuilding.transform.localPosition.z
 					}));
@@ -104,16 +104,16 @@ public class script11 : MonoBehaviour {
 					y = flatBuilding.transform.localPosition.y,
 					z = flatBuilding.transform.localPosition.z + 46.8f
 				}));
-				if (ten < 2) {
+				if (wholeDraw < 2) {
 					flatBuilding.transform.localPosition = (Vector3)(flatBuilding.transform.localPosition = (Vector3)(flatBuilding.transform.localPosition = (Vector3)new Vector3(){
-						x = flatBuilding.transform.localPosition.x + (3 * rragno + 9),
+						x = flatBuilding.transform.localPosition.x + (3 * draw + 9),
 						y = flatBuilding.transform.localPosition.y,
 						z = flatBuilding.transform.localPosition.z
 					}));
 				}
-				if (ten >= 2) {
+				if (wholeDraw >= 2) {
 					flatBuilding.transform.localPosition = (Vector3)(flatBuilding.transform.localPosition = (Vector3)(flatBuilding.transform.localPosition = (Vector3)new Vector3(){
-						x = flatBuilding.transform.localPosition.x + (-3 * rragno - 4),
+						x = flatBuilding.transform.localPosition.x + (-3 * draw - 4),
 						y = flatBuilding.transform.localPosition.y,
 						z = flatBuilding.transform.localPosition.z
 					}));
@@ -139,8 +139,8 @@ public class script11 : MonoBehaviour {
 					z = coins.transform.localPosition.z + 31.2f
 				}));
 				coins.transform.localPosition = (Vector3)(coins.transform.localPosition = (Vector3)(coins.transform.localPosition = (Vector3)new Vector3(){
-					// Coin x runs from -1 to just under 9 across the rragno range.
-					x = coins.transform.localPosition.x + (2 * rragno - 1),
+					// Coin x runs from -1 to just under 9 across the draw range.
+					x = coins.transform.localPosition.x + (2 * draw - 1),
 					y = coins.transform.localPosition.y,
 					z = coins.transform.localPosition.z
 				}));
@@ -150,17 +150,17 @@ public class script11 : MonoBehaviour {
 					z = coins.transform.localPosition.z
 				}));
 				// The "Palazzi" block is placed opposite the spire and uses a wider spread (5 *
-				// rragno) than the other buildings.
-				if (ten < 2) {
+				// draw) than the other buildings.
+				if (wholeDraw < 2) {
 					buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)new Vector3(){
-						x = buildings.transform.localPosition.x + (5 * rragno + 9),
+						x = buildings.transform.localPosition.x + (5 * draw + 9),
 						y = buildings.transform.localPosition.y,
 						z = buildings.transform.localPosition.z
 					}));
 				}
-				if (ten >= 2) {
+				if (wholeDraw >= 2) {
 					buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)new Vector3(){
-						x = buildings.transform.localPosition.x + (-5 * rragno - 4),
+						x = buildings.transform.localPosition.x + (-5 * draw - 4),
 						y = buildings.transform.localPosition.y,
 						z = buildings.transform.localPosition.z
 					}));
@@ -170,31 +170,31 @@ public class script11 : MonoBehaviour {
 					y = buildings.transform.localPosition.y + -3,
 					z = buildings.transform.localPosition.z
 				}));
-				// Pickups appear only when ten is 3 or 4, about 40% of tiles.
-				if (ten >= 3) {
+				// Pickups appear only when wholeDraw is 3 or 4, about 40% of tiles.
+				if (wholeDraw >= 3) {
 					// random per oggetti
-					float ragno = 1 + UnityEngine.Random.value * 5;
-					if ((ragno > 1)&&(ragno <= 2)) {
-						GameObject fungo = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Toys"));
-						fungo.transform.localPosition = hit.transform.localPosition;
-						fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)new Vector3(){
-							x = fungo.transform.localPosition.x,
-							y = fungo.transform.localPosition.y,
-							z = fungo.transform.localPosition.z + 31.2f
+					float pickupDraw = 1 + UnityEngine.Random.value * 5;
+					if ((pickupDraw > 1)&&(pickupDraw <= 2)) {
+						GameObject toys = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Toys"));
+						toys.transform.localPosition = hit.transform.localPosition;
+						toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)new Vector3(){
+							x = toys.transform.localPosition.x,
+							y = toys.transform.localPosition.y,
+							z = toys.transform.localPosition.z + 31.2f
 						}));
-						fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)new Vector3(){
-							// With ragno 1.5 the Toys pickup sits at x 0 relative to the tile.
-							x = fungo.transform.localPosition.x + (2 * ragno - 3),
-							y = fungo.transform.localPosition.y,
-							z = fungo.transform.localPosition.z
+						toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)new Vector3(){
+							// At pickupDraw 1.5 the Toys pickup sits at x 0 relative to the tile.
+							x = toys.transform.localPosition.x + (2 * pickupDraw - 3),
+							y = toys.transform.localPosition.y,
+							z = toys.transform.localPosition.z
 						}));
-						fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)new Vector3(){
-							x = fungo.transform.localPosition.x,
-							y = fungo.transform.localPosition.y + 1,
-							z = fungo.transform.localPosition.z
+						toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)(toys.transform.localPosition = (Vector3)new Vector3(){
+							x = toys.transform.localPosition.x,
+							y = toys.transform.localPosition.y + 1,
+							z = toys.transform.localPosition.z
 						}));
 					}
-					if ((ragno > 2)&&(ragno <= 3)) {
+					if ((pickupDraw > 2)&&(pickupDraw <= 3)) {
 						GameObject strega = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Strega"));
 						strega.transform.localPosition = hit.transform.localPosition;
 						strega.transform.localPosition = (Vector3)(strega.transform.localPosition = (Vector3)(strega.transform.localPosition = (Vector3)new Vector3(){
@@ -203,7 +203,7 @@ public class script11 : MonoBehaviour {
 							z = strega.transform.localPosition.z + 31.2f
 						}));
 						strega.transform.localPosition = (Vector3)(strega.transform.localPosition = (Vector3)(strega.transform.localPosition = (Vector3)new Vector3(){
-							x = strega.transform.localPosition.x + (2 * ragno - 3),
+							x = strega.transform.localPosition.x + (2 * pickupDraw - 3),
 							y = strega.transform.localPosition.y,
 							z = strega.transform.localPosition.z
 						}));
@@ -213,51 +213,51 @@ public class script11 : MonoBehaviour {
 							z = strega.transform.localPosition.z
 						}));
 					}
-					if ((ragno > 3)&&(ragno <= 4)) {
-						GameObject palla = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("LSD"));
-						palla.transform.localPosition = hit.transform.localPosition;
-						palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)new Vector3(){
-							x = palla.transform.localPosition.x,
-							y = palla.transform.localPosition.y,
-							z = palla.transform.localPosition.z + 31.2f
+					if ((pickupDraw > 3)&&(pickupDraw <= 4)) {
+						GameObject lsd = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("LSD"));
+						lsd.transform.localPosition = hit.transform.localPosition;
+						lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)new Vector3(){
+							x = lsd.transform.localPosition.x,
+							y = lsd.transform.localPosition.y,
+							z = lsd.transform.localPosition.z + 31.2f
 						}));
-						palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)new Vector3(){
-							x = palla.transform.localPosition.x + (2 * ragno - 3),
-							y = palla.transform.localPosition.y,
-							z = palla.transform.localPosition.z
+						lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)new Vector3(){
+							x = lsd.transform.localPosition.x + (2 * pickupDraw - 3),
+							y = lsd.transform.localPosition.y,
+							z = lsd.transform.localPosition.z
 						}));
-						palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)(palla.transform.localPosition = (Vector3)new Vector3(){
-							x = palla.transform.localPosition.x,
-							y = palla.transform.localPosition.y + 1,
-							z = palla.transform.localPosition.z
+						lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)(lsd.transform.localPosition = (Vector3)new Vector3(){
+							x = lsd.transform.localPosition.x,
+							y = lsd.transform.localPosition.y + 1,
+							z = lsd.transform.localPosition.z
 						}));
 					}
-					// The heart uses the same 2 * ragno - 3 spread, so it sits between 7 and 9 to
+					// The heart has the same 2 * pickupDraw - 3 spread: it sits between 7 and 9 to
 					// the right.
-					if (ragno > 5) {
-						GameObject vivo = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cuore spezzato"));
-						vivo.transform.localPosition = hit.transform.localPosition;
-						vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)new Vector3(){
-							x = vivo.transform.localPosition.x,
-							y = vivo.transform.localPosition.y,
-							z = vivo.transform.localPosition.z + 31.2f
+					if (pickupDraw > 5) {
+						GameObject brokenHeart = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cuore spezzato"));
+						brokenHeart.transform.localPosition = hit.transform.localPosition;
+						brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)new Vector3(){
+							x = brokenHeart.transform.localPosition.x,
+							y = brokenHeart.transform.localPosition.y,
+							z = brokenHeart.transform.localPosition.z + 31.2f
 						}));
-						vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)new Vector3(){
-							x = vivo.transform.localPosition.x + (2 * ragno - 3),
-							y = vivo.transform.localPosition.y,
-							z = vivo.transform.localPosition.z
+						brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)new Vector3(){
+							x = brokenHeart.transform.localPosition.x + (2 * pickupDraw - 3),
+							y = brokenHeart.transform.localPosition.y,
+							z = brokenHeart.transform.localPosition.z
 						}));
-						vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)(vivo.transform.localPosition = (Vector3)new Vector3(){
-							x = vivo.transform.localPosition.x,
-							y = vivo.transform.localPosition.y + 1,
-							z = vivo.transform.localPosition.z
+						brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)(brokenHeart.transform.localPosition = (Vector3)new Vector3(){
+							x = brokenHeart.transform.localPosition.x,
+							y = brokenHeart.transform.localPosition.y + 1,
+							z = brokenHeart.transform.localPosition.z
 						}));
 					}
 				}
 			}
 			// level 1
 			if (level == 1) {
-				float rragno = UnityEngine.Random.value * 5;
+				float draw = UnityEngine.Random.value * 5;
 				GameObject road = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Strada Macabra"));
 				road.transform.localPosition = hit.transform.localPosition;
 				road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)new Vector3(){
@@ -290,9 +290,9 @@ public class script11 : MonoBehaviour {
 					z = rightTomb.transform.localPosition.z + 46.8f
 				}));
 				rightTomb.transform.localPosition = (Vector3)(rightTomb.transform.localPosition = (Vector3)(rightTomb.transform.localPosition = (Vector3)new Vector3(){
-					// Tombs stand 5 to 15 units either side of the road; both use the same rragno,
+					// Tombs stand 5 to 15 units either side of the road; both use the same draw,
 					// so they mirror each other.
-					x = rightTomb.transform.localPosition.x + (2 * rragno + 5),
+					x = rightTomb.transform.localPosition.x + (2 * draw + 5),
 					y = rightTomb.transform.localPosition.y,
 					z = rightTomb.transform.localPosition.z
 				}));
@@ -301,9 +301,9 @@ public class script11 : MonoBehaviour {
 					y = rightTomb.transform.localPosition.y + 2.8f,
 					z = rightTomb.transform.localPosition.z
 				}));
-				// A zombie arm appears on about 20% of tiles (rragno > 4) and is sunk 6 units
+				// A zombie arm appears on about 20% of tiles (draw > 4) and is sunk 6 units
 				// below the tile.
-				if (rragno > 4) {
+				if (draw > 4) {
 					GameObject zombieArm = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("bracciozombie"));
 					zombieArm.transform.localPosition = hit.transform.localPosition;
 					zombieArm.transform.localPosition = (Vector3)(zombieArm.transform.localPosition = (Vector3)(zombieArm.transform.localPosition = (Vector3)new Vector3(){
@@ -330,7 +330,7 @@ public class script11 : MonoBehaviour {
 					z = leftTomb.transform.localPosition.z + 46.8f
 				}));
 				leftTomb.transform.localPosition = (Vector3)(leftTomb.transform.localPosition = (Vector3)(leftTomb.transform.localPosition = (Vector3)new Vector3(){
-					x = leftTomb.transform.localPosition.x + (-2 * rragno - 5),
+					x = leftTomb.transform.localPosition.x + (-2 * draw - 5),
 					y = leftTomb.transform.localPosition.y,
 					z = leftTomb.transform.localPosition.z
 				}));
@@ -347,7 +347,7 @@ public class script11 : MonoBehaviour {
 					z = tentacle.transform.localPosition.z + 31.2f
 				}));
 				tentacle.transform.localPosition = (Vector3)(tentacle.transform.localPosition = (Vector3)(tentacle.transform.localPosition = (Vector3)new Vector3(){
-					x = tentacle.transform.localPosition.x + (2 * rragno - 3),
+					x = tentacle.transform.localPosition.x + (2 * draw - 3),
 					y = tentacle.transform.localPosition.y,
 					z = tentacle.transform.localPosition.z
 				}));
@@ -365,7 +365,7 @@ public class script11 : MonoBehaviour {
 				}));
 				coins.transform.localPosition = (Vector3)(coins.transform.localPosition = (Vector3)(coins.transform.localPosition = (Vector3)new Vector3(){
 					// Coin x here is from -14 to just under 6, a wider spread than in level 0.
-					x = coins.transform.localPosition.x + (4 * rragno - 14),
+					x = coins.transform.localPosition.x + (4 * draw - 14),
 					y = coins.transform.localPosition.y,
 					z = coins.transform.localPosition.z
 				}));
@@ -378,7 +378,7 @@ public class script11 : MonoBehaviour {
 			// fine level 1
 			// level 2
 			if (level == 2) {
-				float rragno = UnityEngine.Random.value * 5;
+				float draw = UnityEngine.Random.value * 5;
 				GameObject road = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Stradapsichedelica"));
 				road.transform.localPosition = hit.transform.localPosition;
 				road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)new Vector3(){
@@ -404,7 +404,7 @@ public class script11 : MonoBehaviour {
 					z = fungo.transform.localPosition.z + 31.2f
 				}));
 				fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)(fungo.transform.localPosition = (Vector3)new Vector3(){
-					x = fungo.transform.localPosition.x + (2 * rragno - 3),
+					x = fungo.transform.localPosition.x + (2 * draw - 3),
 					y = fungo.transform.localPosition.y,
 					z = fungo.transform.localPosition.z
 				}));
@@ -416,7 +416,7 @@ public class script11 : MonoBehaviour {
 			}
 			// level 3
 			if (level == 3) {
-				float rragno = UnityEngine.Random.value * 5;
+				float draw = UnityEngine.Random.value * 5;
 				GameObject road = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Strada Toon"));
 				road.transform.localPosition = hit.transform.localPosition;
 				road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)(road.transform.localPosition = (Vector3)new Vector3(){
@@ -447,7 +447,7 @@ public class script11 : MonoBehaviour {
 					z = dado.transform.localPosition.z + 31.2f
 				}));
 				dado.transform.localPosition = (Vector3)(dado.transform.localPosition = (Vector3)(dado.transform.localPosition = (Vector3)new Vector3(){
-					x = dado.transform.localPosition.x + (2 * rragno - 3),
+					x = dado.transform.localPosition.x + (2 * draw - 3),
 					y = dado.transform.localPosition.y,
 					z = dado.transform.localPosition.z
 				}));
