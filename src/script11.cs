@@ -167,7 +167,7 @@ public class script11 : MonoBehaviour {
 				}
 				buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)(buildings.transform.localPosition = (Vector3)new Vector3(){
 					x = buildings.transform.localPosition.x,
-					y = buildings.transform.localPosition.y + -3,
+					y = buildings.transform.localPosition.y - 3,
 					z = buildings.transform.localPosition.z
 				}));
 				// Pickups appear only when wholeDraw is 3 or 4, about 40% of tiles.
@@ -318,7 +318,7 @@ public class script11 : MonoBehaviour {
 					}));
 					zombieArm.transform.localPosition = (Vector3)(zombieArm.transform.localPosition = (Vector3)(zombieArm.transform.localPosition = (Vector3)new Vector3(){
 						x = zombieArm.transform.localPosition.x,
-						y = zombieArm.transform.localPosition.y + -6,
+						y = zombieArm.transform.localPosition.y - 6,
 						z = zombieArm.transform.localPosition.z
 					}));
 				}
